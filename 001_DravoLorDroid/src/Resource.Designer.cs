@@ -14,6 +14,38 @@ namespace DravoLor.Droid
 		{
 			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 		}
+		
+		public partial class Layout
+		{
+			
+			// aapt resource value: 0x7F030000
+			public const int tabs = 2130903040;
+			
+			// aapt resource value: 0x7F030001
+			public const int toolbar = 2130903041;
+			
+			static Layout()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Layout()
+			{
+			}
+		}
+		
+		public partial class Style {
+			
+			// aapt resource value: 0x7F040000
+			public const int MainTheme = 2130968576;
+			
+			static Style() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+
+			private Style() {
+			}
+		}
 	}
 }
 #pragma warning restore 1591
