@@ -34,6 +34,7 @@ namespace DravoLor.Tests
 			var phone = Start();
 
 			phone.Activity.OnBackPressed();
+			SpinWait.SpinUntil(() => phone.History.Count < 3, 5000);
 			Thread.Sleep(600);
 
 			Assert.Equal(new[] { "http://localhost:8080/", "http://localhost:8080/a" }, phone.History);
